@@ -1,0 +1,6 @@
+using System.Windows;
+
+namespace FocusBracketer {
+    public partial class App : Application {
+    }
+}
