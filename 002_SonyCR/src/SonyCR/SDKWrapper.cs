@@ -89,6 +89,26 @@ namespace SonyCR
 			version = string.Format("{0}.{1}.{2}", sdkVersion >> 24, (sdkVersion >> 16) & 255, (sdkVersion >> 8) & 255);
 		}
 
+		/// <summary>
+		/// Takes the first camera found and binds it to its device. When none is found, Camera
+		/// stays as it was and State says so.
+		/// </summary>
+		public unsafe void Search()
+		{
+			if (NativeMethods.EnumCameraObjects() > 0)
+			{
+				CameraDevice* device = NativeMethods.CreateCameraDevice(0);
+				camera = new Camera(device);
+				NativeMethods.SetDeviceCallback(device, camera);
+				cameraName = camera.GetName();
+				state = "Camera found";
+			}
+			else
+			{
+				state = "No camera found";
+			}
+		}
+
 		private void FinalizeSdk()
 		{
 			NativeMethods.Release();
