@@ -68,6 +68,20 @@ namespace FocusBracketer
                 });
             }
         }
-        public IList<Exposure> Exposures { get; } = null;
+        public IList<Exposure> Exposures { get; } = new System.Collections.ObjectModel.ObservableCollection<Exposure>();
+    }
+
+    public enum CaptureModes
+    {
+        Focus,
+        Exposure,
+        Combined,
+        Custom
+    }
+
+    public enum LiveViewQualityOption
+    {
+        Low,
+        High
     }
 }

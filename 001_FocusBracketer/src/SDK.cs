@@ -15,11 +15,16 @@ namespace FocusBracketer {
     /// <summary>
     /// Wraps one camera and exposes its settings, live view, progress and errors as properties that
     /// raise PropertyChanged for data binding. The capture methods sleep on the calling thread, so
-    /// a sequence blocks whoever calls it until it ends.
+    /// a sequence blocks whoever calls it until it ends. Its setters raise PropertyChanged
+    /// themselves, so PropertyChanged.Fody leaves them as they are.
     /// </summary>
-    class CameraProxy
+    [PropertyChanged.DoNotNotify]
+    class SDK : ICameraDelegate, INotifyPropertyChanged
     {
+        public static SDK Instance { get; } = new SDK(null);
+
         readonly Database database = Database.Instance;
+        readonly SDKWrapper sdkWrapper = new SDKWrapper();
 
         private string progressMessageValue = "";
         private string errorMessageValue = "";
@@ -171,8 +176,11 @@ namespace FocusBracketer {
             }
         }
 
-        private int liveViewImageQualityValue;
-        public int LiveViewImageQuality
+        private LiveViewQualityOption liveViewImageQualityValue;
+        /// <summary>
+        /// Each assignment is sent to the camera.
+        /// </summary>
+        public LiveViewQualityOption LiveViewImageQuality
         {
             get
             {
@@ -182,6 +190,14 @@ namespace FocusBracketer {
             {
                 liveViewImageQualityValue = value;
                 NotifyPropertyChanged("LiveViewImageQuality");
+                if (value == LiveViewQualityOption.Low)
+                {
+                    SetLiveViewImageQualityLow();
+                }
+                else
+                {
+                    SetLiveViewImageQualityHigh();
+                }
             }
         }
         private System.Collections.ObjectModel.ObservableCollection<Option> shutterSpeedOptionsValue;
@@ -369,7 +385,7 @@ namespace FocusBracketer {
             }
         }
 
-        private double liveViewRefreshIntervalValue;
+        private double liveViewRefreshIntervalValue = 0.1;
         public double LiveViewRefreshInterval
         {
             get
@@ -383,7 +399,7 @@ namespace FocusBracketer {
             }
         }
 
-        private double liveViewRefreshIntervalDuringCaptureValue;
+        private double liveViewRefreshIntervalDuringCaptureValue = 0.5;
         public double LiveViewRefreshIntervalDuringCapture
         {
             get
@@ -397,12 +413,84 @@ namespace FocusBracketer {
             }
         }
 
+        private bool isCustomBracketEditorValue;
+        public bool IsCustomBracketEditor
+        {
+            get
+            {
+                return isCustomBracketEditorValue;
+            }
+            set
+            {
+                isCustomBracketEditorValue = value;
+                NotifyPropertyChanged("IsCustomBracketEditor");
+            }
+        }
+
+        private bool isEditingCustomBracketValue;
+        public bool IsEditingCustomBracket
+        {
+            get
+            {
+                return isEditingCustomBracketValue;
+            }
+            set
+            {
+                isEditingCustomBracketValue = value;
+                NotifyPropertyChanged("IsEditingCustomBracket");
+            }
+        }
+
         /// <summary>
         /// The camera may be null. Most methods below then do nothing instead of failing.
         /// </summary>
-        CameraProxy(Camera camera)
+        SDK(Camera camera)
         {
             this.camera = camera;
+        }
+
+        public void InitialiseSDK()
+        {
+            sdkWrapper.Init();
+            sdkWrapper.GetVersion();
+        }
+
+        /// <summary>
+        /// Takes the first camera found, or none, and listens to its connection events.
+        /// </summary>
+        public void Search()
+        {
+            sdkWrapper.Search();
+            camera = sdkWrapper.Camera;
+            if (camera != null)
+            {
+                camera.SetDelegate(this);
+            }
+        }
+
+        public void CloseSDK()
+        {
+            Disconnect();
+            sdkWrapper.Release();
+        }
+
+        /// <summary>
+        /// Copies the camera's current frame into LiveViewImage; without a frame it does nothing.
+        /// </summary>
+        public void GetLiveViewImage()
+        {
+            if (camera != null)
+            {
+                unsafe
+                {
+                    int size;
+                    byte* data = camera.GetLiveViewImageData(&size);
+                    if (data != null)
+                    {
+                        LiveViewImage = System.Drawing.Image.FromStream(new MemoryStream(new ReadOnlySpan<byte>(data, size).ToArray()));
+                    }
+                }
+            }
         }
 
         protected virtual void Dispose()
