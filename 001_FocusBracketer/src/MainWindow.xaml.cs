@@ -224,6 +224,7 @@ namespace FocusBracketer
                 }
                 return result;
             });
+            sdk.ErrorMessage = captureResult.message;
         }
 
         private async Task AsyncSearch()

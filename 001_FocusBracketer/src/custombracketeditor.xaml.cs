@@ -33,12 +33,15 @@ namespace FocusBracketer
 
         private void Remove_Bracket_Button_Click(object sender, RoutedEventArgs e)
         {
-
+            database.RemoveSelectedBracket();
+            this.listExposures.ItemsSource = null;
+            this.exposureDetails.Content = null;
         }
 
         private void Remove_Exposure_Button_Click(object sender, RoutedEventArgs e)
         {
-
+            database.RemoveSelectedExposure();
+            this.exposureDetails.Content = null;
         }
 
         private void Back_Button_Click(object sender, RoutedEventArgs e)
@@ -94,9 +97,13 @@ namespace FocusBracketer
             if (((ListView)sender).SelectedItem as Exposure != null)
             {
                 database.SelectedExposure = ((ListView)sender).SelectedItem as Exposure;
+                // A new panel for each exposure shown, so that it takes the option lists of the
+                // camera connected now.
+                this.exposureDetails.Content = new ExposureDetailsPanel { DataContext = database.SelectedExposure };
             } else
             {
                 database.SelectedExposure = null;
+                this.exposureDetails.Content = null;
             }
         }
 
