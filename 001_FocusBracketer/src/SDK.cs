@@ -731,7 +731,7 @@ namespace FocusBracketer {
             bool isError = false;
             String errorMessage = "";
 
-            if (exposure.isBulb && exposure.ShutterSpeed.ToUpper() != "BULB")
+            if (exposure.isBulb && exposure.ShutterSpeed?.ToUpper() != "BULB")
             {
                 string message = $"Error BULB exposure request but shutter speed != BULB, check parameter {exposure.number}: {exposure.ShutterSpeed}";
                 errorMessage += message;

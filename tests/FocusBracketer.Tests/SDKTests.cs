@@ -143,6 +143,12 @@ namespace FocusBracketer.Tests
             Assert.False(result.result);
             Assert.Equal("Error BULB exposure request but shutter speed != BULB, check parameter 1: 1/60", result.message);
 
+            sdk.SelectedCustomBracketId = BracketOf(e => { Set(e, null, "F4.0", "200"); e.isBulb = true; e.bulbTime = 5; }).Id;
+            result = sdk.CaptureCustomBracket(false);
+            Assert.False(result.result);
+            Assert.Equal("Error BULB exposure request but shutter speed != BULB, check parameter 1: ", result.message);
+            Assert.False(sdk.IsCapturing);
+
             sdk.SelectedCustomBracketId = BracketOf(e => { Set(e, "BULB", "F4.0", "200"); e.isBulb = true; }).Id;
             result = sdk.CaptureCustomBracket(false);
             Assert.False(result.result);
