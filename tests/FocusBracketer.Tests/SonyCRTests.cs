@@ -60,7 +60,7 @@ namespace FocusBracketer.Tests
         }
 
         [Fact]
-        public void ConnectAndDisconnectReachTheDelegateOnce()
+        public unsafe void ConnectAndDisconnectReachTheDelegateOnce()
         {
             var camera = FindCamera();
             var listener = new Listener();
@@ -73,6 +73,13 @@ namespace FocusBracketer.Tests
             Assert.True(camera.Disconnect());
             Assert.True(camera.Disconnect());
             Assert.Equal(1, listener.Disconnects);
+
+            // Once disposed, the camera holds no device: a second Dispose and later calls are safe.
+            camera.Dispose();
+            Assert.True(camera.GetInstance() == null);
+            camera.Dispose();
+            Assert.False(camera.Connect());
+            Assert.Equal(1, listener.Connects);
         }
 
         [Fact]

@@ -15,8 +15,8 @@ namespace SonyCR
 		}
 
 		/// <summary>
-		/// Destroys the device and then frees its memory, in that order. It does not clear
-		/// m_camera, so a second call would free the same pointer again.
+		/// Destroys the device and then frees its memory, in that order, then clears m_camera so
+		/// that a second call, or any later call, finds no device.
 		/// </summary>
 		private unsafe void ReleaseDevice()
 		{
@@ -26,6 +26,7 @@ namespace SonyCR
 				NativeMethods.DestroyCameraDevice(camera);
 				// The size passed must match the size of the native allocation for CameraDevice.
 				NativeMethods.Delete(camera, 1128ul);
+				m_camera = null;
 			}
 		}
 
@@ -36,6 +37,7 @@ namespace SonyCR
 			{
 				NativeMethods.DestroyCameraDevice(camera);
 				NativeMethods.Delete(camera, 1128ul);
+				m_camera = null;
 			}
 		}
 
