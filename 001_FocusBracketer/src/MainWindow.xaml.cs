@@ -36,6 +36,7 @@ namespace FocusBracketer
 
         private SDK sdk = SDK.Instance;
         private bool IsLiveView = true;
+        private Task liveView = Task.CompletedTask;
         private CustomBracketPanel customBracketPanel;
 
         public MainWindow()
@@ -88,12 +89,16 @@ namespace FocusBracketer
         }
 
         /// <summary>
-        /// Window size and location are saved before the SDK is closed, and both run before the
-        /// window closes.
+        /// Window size and location are saved and the live view loop is stopped before the SDK is
+        /// closed, and all run before the window closes.
         /// </summary>
         private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             this.SaveSizeAndLocation();
+            // The live view loop ends after its current sleep; WaitAny waits for it without
+            // rethrowing a failure of the loop, so the SDK is closed only once nothing else calls it.
+            IsLiveView = false;
+            Task.WaitAny(liveView);
             CloseSDK();
         }
 
@@ -128,27 +133,27 @@ namespace FocusBracketer
         /// </summary>
         private async void Focus_Far3_Click(object sender, RoutedEventArgs e)
         {
-            Focus(7);
+            await Focus(7);
         }
         private async void Focus_Far2_Click(object sender, RoutedEventArgs e)
         {
-            Focus(4);
+            await Focus(4);
         }
         private async void Focus_Far1_Click(object sender, RoutedEventArgs e)
         {
-            Focus(1);
+            await Focus(1);
         }
         private async void Focus_Near3_Click(object sender, RoutedEventArgs e)
         {
-            Focus(-7);
+            await Focus(-7);
         }
         private async void Focus_Near2_Click(object sender, RoutedEventArgs e)
         {
-            Focus(-4);
+            await Focus(-4);
         }
         private async void Focus_Near1_Click(object sender, RoutedEventArgs e)
         {
-            Focus(-1);
+            await Focus(-1);
         }
         /// <summary>
         /// The argument is a level passed to sdk.Magnify, not the zoom factor: 1x passes 0, 4x
@@ -156,43 +161,43 @@ namespace FocusBracketer
         /// </summary>
         private async void Magnify_1_Click(object sender, RoutedEventArgs e)
         {
-            Magnify(0);
+            await Magnify(0);
         }
         private async void Magnify_4_Click(object sender, RoutedEventArgs e)
         {
-            Magnify(2);
+            await Magnify(2);
         }
         private async void Magnify_8_Click(object sender, RoutedEventArgs e)
         {
-            Magnify(3);
+            await Magnify(3);
         }
         private async void Simulate_Button_Click(object sender, RoutedEventArgs e)
         {
-            Capture(true);
+            await Capture(true);
         }
         private async void Capture_Button_Click(object sender, RoutedEventArgs e)
         {
-            Capture(false);
+            await Capture(false);
         }
 
         private async void Scroll_Left_Click(object sender, RoutedEventArgs e)
         {
-            Scroll(1, 0);
+            await Scroll(1, 0);
         }
 
         private async void Scroll_Right_Click(object sender, RoutedEventArgs e)
         {
-            Scroll(-1, 0);
+            await Scroll(-1, 0);
         }
 
         private async void Scroll_Up_Click(object sender, RoutedEventArgs e)
         {
-            Scroll(0, 1);
+            await Scroll(0, 1);
         }
 
         private async void Scroll_Down_Click(object sender, RoutedEventArgs e)
         {
-            Scroll(0, -1);
+            await Scroll(0, -1);
         }
         private async Task Scroll(int dx, int dy)
         {
@@ -242,10 +247,12 @@ namespace FocusBracketer
             await Task.Run(() =>
             {
                 sdk.Connect();
-                // The loop runs on its own pool thread and is not awaited, so this task completes
-                // once Connect returns and the loop is started.
-                GetLiveViewImages();
             });
+            // The loop runs on its own pool thread and is not awaited, so this task completes
+            // once Connect returns and the loop is queued. It starts only when the previous loop
+            // has ended, so that no two loops call the SDK at once; a loop that then finds
+            // IsLiveView cleared ends at once.
+            liveView = liveView.ContinueWith(previous => GetLiveViewImages(), TaskScheduler.Default).Unwrap();
         }
         private async Task AsyncDisconnect()
         {

@@ -740,7 +740,7 @@ namespace FocusBracketer {
             if (exposure.isBulb && exposure.bulbTime == 0)
             {
                 string message = $"Error BULB exposure request but exposure time == 0 {exposure.number}: {exposure.ShutterSpeed}";
-                errorMessage += message;
+                errorMessage += (errorMessage.Length > 0 ? "\n" : "") + message;
                 isError = true;
             }
 
