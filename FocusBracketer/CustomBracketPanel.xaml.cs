@@ -17,14 +17,14 @@ namespace FocusBracketer
         /// </summary>
         public Grid Canvas
         {
-            get { return (Grid)canvas; }
+            get { return canvas; }
             set { this.canvas = value; }
         }
 
         private Frame editor;
         public Frame Editor
         {
-            get { return (Frame)editor; }
+            get { return editor; }
             set { this.editor = value; }
         }
 

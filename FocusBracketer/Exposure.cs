@@ -111,7 +111,7 @@ namespace FocusBracketer {
             get { return Name; }
             // Changing three fields through these wrappers makes three transactions and three
             // stamps, and the last one wins.
-            set { Realm.Write(() => { Name = value; TStamp = (System.DateTimeOffset)System.DateTime.UtcNow; }); }
+            set { Realm.Write(() => { Name = value; TStamp = System.DateTime.UtcNow; }); }
         }
 
         private System.DateTimeOffset _tStamp; // time stamp tracks when the exposure is last saved
@@ -163,7 +163,7 @@ namespace FocusBracketer {
         }
         public string description {
             get { return Description; }
-            set { Realm.Write(() => { Description = value; TStamp = (System.DateTimeOffset)System.DateTime.UtcNow; }); }
+            set { Realm.Write(() => { Description = value; TStamp = System.DateTime.UtcNow; }); }
         }
 
         private string _shutterSpeed;
@@ -191,7 +191,7 @@ namespace FocusBracketer {
         }
         public string shutterSpeed {
             get { return ShutterSpeed; }
-            set { Realm.Write(() => { ShutterSpeed = value; TStamp = (System.DateTimeOffset)System.DateTime.UtcNow; }); }
+            set { Realm.Write(() => { ShutterSpeed = value; TStamp = System.DateTime.UtcNow; }); }
         }
 
         private string _iso;
@@ -219,7 +219,7 @@ namespace FocusBracketer {
         }
         public string iso {
             get { return ISO; }
-            set { Realm.Write(() => { ISO = value; TStamp = (System.DateTimeOffset)System.DateTime.UtcNow; }); }
+            set { Realm.Write(() => { ISO = value; TStamp = System.DateTime.UtcNow; }); }
         }
 
         private string _aperture;
@@ -247,7 +247,7 @@ namespace FocusBracketer {
         }
         public string aperture {
             get { return Aperture; }
-            set { Realm.Write(() => { Aperture = value; TStamp = (System.DateTimeOffset)System.DateTime.UtcNow; }); }
+            set { Realm.Write(() => { Aperture = value; TStamp = System.DateTime.UtcNow; }); }
         }
 
         private int _focusOffset = 0;
@@ -275,7 +275,7 @@ namespace FocusBracketer {
         }
         public int focusOffset {
             get { return FocusOffset; }
-            set { Realm.Write(() => { FocusOffset = value; TStamp = (System.DateTimeOffset)System.DateTime.UtcNow; }); }
+            set { Realm.Write(() => { FocusOffset = value; TStamp = System.DateTime.UtcNow; }); }
         }
 
         /// <summary>
@@ -306,7 +306,7 @@ namespace FocusBracketer {
         }
         public int delayAfterFocusOffset {
             get { return DelayAfterFocusOffset; }
-            set { Realm.Write(() => { DelayAfterFocusOffset = value; TStamp = (System.DateTimeOffset)System.DateTime.UtcNow; }); }
+            set { Realm.Write(() => { DelayAfterFocusOffset = value; TStamp = System.DateTime.UtcNow; }); }
         }
 
         private bool _isBulb;
@@ -334,7 +334,7 @@ namespace FocusBracketer {
         }
         public bool isBulb {
             get { return IsBulb; }
-            set { Realm.Write(() => { IsBulb = value; TStamp = (System.DateTimeOffset)System.DateTime.UtcNow; }); }
+            set { Realm.Write(() => { IsBulb = value; TStamp = System.DateTime.UtcNow; }); }
         }
 
         private int _bulbTime = 0;
@@ -362,7 +362,7 @@ namespace FocusBracketer {
         }
         public int bulbTime {
             get { return BulbTime; }
-            set { Realm.Write(() => { BulbTime = value; TStamp = (System.DateTimeOffset)System.DateTime.UtcNow; }); }
+            set { Realm.Write(() => { BulbTime = value; TStamp = System.DateTime.UtcNow; }); }
         }
 
         private int _delayBefore = 0;
@@ -390,7 +390,7 @@ namespace FocusBracketer {
         }
         public int delayBefore {
             get { return DelayBefore; }
-            set { Realm.Write(() => { DelayBefore = value; TStamp = (System.DateTimeOffset)System.DateTime.UtcNow; }); }
+            set { Realm.Write(() => { DelayBefore = value; TStamp = System.DateTime.UtcNow; }); }
         }
 
         /// <summary>
@@ -421,7 +421,7 @@ namespace FocusBracketer {
         }
         public int delayAfter {
             get { return DelayAfter; }
-            set { Realm.Write(() => { DelayAfter = value; TStamp = (System.DateTimeOffset)System.DateTime.UtcNow; }); }
+            set { Realm.Write(() => { DelayAfter = value; TStamp = System.DateTime.UtcNow; }); }
         }
 
         [Preserve]
