@@ -51,16 +51,16 @@ namespace FocusBracketer
             // Slides the control left by its own rendered width over half a second. ActualWidth is
             // read at click time, so a width of 800 animates Canvas.Left from 0 to -800; before
             // layout it is 0 and nothing visibly moves.
-            DoubleAnimation CameraTranslateAnimation = new DoubleAnimation(0, -1 * this.ActualWidth, new System.Windows.Duration(TimeSpan.FromSeconds(0.500)));
-            Storyboard.SetTarget(CameraTranslateAnimation, this);
+            DoubleAnimation slideOutAnimation = new DoubleAnimation(0, -1 * this.ActualWidth, new System.Windows.Duration(TimeSpan.FromSeconds(0.500)));
+            Storyboard.SetTarget(slideOutAnimation, this);
             // Canvas.Left only affects placement when the parent is a Canvas; in any other parent
             // the animation runs but the control stays put.
-            Storyboard.SetTargetProperty(CameraTranslateAnimation, new PropertyPath("(Canvas.Left)"));
+            Storyboard.SetTargetProperty(slideOutAnimation, new PropertyPath("(Canvas.Left)"));
 
             // Subscribe before Begin so the handler is attached before the storyboard can finish.
             story.Completed += story_Completed;
 
-            story.Children.Add(CameraTranslateAnimation);
+            story.Children.Add(slideOutAnimation);
 
             story.Begin();
         }

@@ -872,26 +872,26 @@ namespace FocusBracketer {
             unsafe
             {
                 int speedIndex;
-                var ssOptions = camera.GetShutterSpeedOptions(&speedIndex);
+                var speedOptions = camera.GetShutterSpeedOptions(&speedIndex);
                 var speedOptionCollection = new System.Collections.ObjectModel.ObservableCollection<Option>();
                 int speedId = 0;
-                foreach (var s in ssOptions)
+                foreach (var s in speedOptions)
                 {
                     speedOptionCollection.Add(new Option(speedId, s));
                     ++speedId;
                 }
                 ShutterSpeedOptions = speedOptionCollection;
 
-                var isOptionCollection = new System.Collections.ObjectModel.ObservableCollection<Option>();
+                var isoOptionCollection = new System.Collections.ObjectModel.ObservableCollection<Option>();
                 int isoIndex;
                 var isoOptions = camera.GetIsoOptions(&isoIndex);
                 int isoId = 0;
                 foreach (var s in isoOptions)
                 {
-                    isOptionCollection.Add(new Option(isoId, s));
+                    isoOptionCollection.Add(new Option(isoId, s));
                     ++isoId;
                 }
-                IsoOptions = isOptionCollection;
+                IsoOptions = isoOptionCollection;
 
                 var apertureOptionCollection = new System.Collections.ObjectModel.ObservableCollection<Option>();
                 int apertureIndex;

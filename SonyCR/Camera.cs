@@ -154,12 +154,12 @@ namespace SonyCR
 			}
 		}
 
-		public unsafe void CaptureBulbImage(int delay)
+		public unsafe void CaptureBulbImage(int seconds)
 		{
 			CameraDevice* camera = m_camera;
 			if (camera != null)
 			{
-				NativeMethods.CaptureBulbImage(camera, delay);
+				NativeMethods.CaptureBulbImage(camera, seconds);
 			}
 		}
 
